@@ -58,7 +58,7 @@ namespace vCardSplit
                         case "END":
                             buffer.Add(radek);
                             StreamWriter sw = new
-                                StreamWriter(vystupniAdresar.Text + "\\" + i + "_" + NazevSouboru(jmeno) + ".vcf");
+                                StreamWriter(vystupniAdresar.Text + Path.DirectorySeparatorChar + i + "_" + NazevSouboru(jmeno) + ".vcf");
                             foreach (string br in buffer)
                             {
                                 sw.WriteLine(br);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -51,6 +52,18 @@ namespace vCardSplit.Tests
         private static void Potvrd(Form okno)
         {
             ((Button)okno.AcceptButton).PerformClick();
+        }
+
+        // Klikne na Split VCF!, zavře zprávu, kterou program ukáže, a vrátí její text (pole MessageBoxForm v Mono).
+        private static string Zprava(Form1 form)
+        {
+            string text = null;
+            Klikni(form, "tlacitko", delegate(Form okno)
+            {
+                text = (string)okno.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
+                Potvrd(okno);
+            });
+            return text;
         }
 
         [Fact]
@@ -114,6 +127,43 @@ namespace vCardSplit.Tests
                 Assert.Equal("Output folder", Text(form, "label3"));
                 Assert.Equal("Split VCF!", Text(form, "tlacitko"));
             }
+        }
+
+        [Fact]
+        public void RozdelitVcf_ZapiseKazdouVizitkuDoVystupnihoAdresare()
+        {
+            string adresar = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string vstup = Path.Combine(adresar, "in.vcf");
+            string vystup = Directory.CreateDirectory(Path.Combine(adresar, "out")).FullName;
+            string[] prvni = { "BEGIN:VCARD", "VERSION:2.1", "FN:Jan Novak", "TEL:123", "END:VCARD" };
+            string[] druha = { "BEGIN:VCARD", "FN:A/B Smith", "END:VCARD" };
+            File.WriteAllLines(vstup, prvni.Concat(new[] { "" }).Concat(druha));
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Pole<TextBox>(form, "vstupniSoubor").Text = vstup;
+                Pole<TextBox>(form, "vystupniAdresar").Text = vystup;
+                Assert.Equal("Bylo vytvoreno 2 zaznamu.", Zprava(form));
+            }
+            Assert.Equal(new[] { "1_Jan Novak.vcf", "2_A_B Smith.vcf" },
+                Directory.GetFiles(vystup).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(prvni, File.ReadAllLines(Path.Combine(vystup, "1_Jan Novak.vcf")));
+            Assert.Equal(druha, File.ReadAllLines(Path.Combine(vystup, "2_A_B Smith.vcf")));
+            Directory.Delete(adresar, true);
+        }
+
+        [Fact]
+        public void RozdelitVcf_PrazdnyVstup_UkazeChybu()
+        {
+            string vystup = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                Pole<TextBox>(form, "vystupniAdresar").Text = vystup;
+                Assert.Equal("Chyba ve zpracovávání souboru", Zprava(form));
+            }
+            Assert.Empty(Directory.GetFileSystemEntries(vystup));
+            Directory.Delete(vystup);
         }
     }
 }
