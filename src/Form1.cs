@@ -45,10 +45,11 @@ namespace vCardSplit
                 {
                     string[] prikaz = radek.Split(':');
 
-                    switch (prikaz[0])
+                    switch (prikaz[0].Split(';')[0])
                     {
                         case "BEGIN":
                             buffer.Clear();
+                            jmeno = "";
                             buffer.Add(radek);
                             break;
                         case "FN":

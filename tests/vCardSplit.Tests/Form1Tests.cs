@@ -135,8 +135,8 @@ namespace vCardSplit.Tests
             string adresar = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             string vstup = Path.Combine(adresar, "in.vcf");
             string vystup = Directory.CreateDirectory(Path.Combine(adresar, "out")).FullName;
-            string[] prvni = { "BEGIN:VCARD", "VERSION:2.1", "FN:Jan Novak", "TEL:123", "END:VCARD" };
-            string[] druha = { "BEGIN:VCARD", "FN:A/B Smith", "END:VCARD" };
+            string[] prvni = { "BEGIN:VCARD", "VERSION:2.1", "FN;CHARSET=UTF-8:A/B Smith", "TEL:123", "END:VCARD" };
+            string[] druha = { "BEGIN:VCARD", "N:Novak;Jan", "END:VCARD" };
             File.WriteAllLines(vstup, prvni.Concat(new[] { "" }).Concat(druha));
             using (Form1 form = new Form1())
             {
@@ -145,10 +145,10 @@ namespace vCardSplit.Tests
                 Pole<TextBox>(form, "vystupniAdresar").Text = vystup;
                 Assert.Equal("Bylo vytvoreno 2 zaznamu.", Zprava(form));
             }
-            Assert.Equal(new[] { "1_Jan Novak.vcf", "2_A_B Smith.vcf" },
+            Assert.Equal(new[] { "1_A_B Smith.vcf", "2_.vcf" },
                 Directory.GetFiles(vystup).Select(Path.GetFileName).OrderBy(n => n));
-            Assert.Equal(prvni, File.ReadAllLines(Path.Combine(vystup, "1_Jan Novak.vcf")));
-            Assert.Equal(druha, File.ReadAllLines(Path.Combine(vystup, "2_A_B Smith.vcf")));
+            Assert.Equal(prvni, File.ReadAllLines(Path.Combine(vystup, "1_A_B Smith.vcf")));
+            Assert.Equal(druha, File.ReadAllLines(Path.Combine(vystup, "2_.vcf")));
             Directory.Delete(adresar, true);
         }
 
