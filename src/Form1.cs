@@ -53,7 +53,7 @@ namespace vCardSplit
                             buffer.Add(radek);
                             break;
                         case "FN":
-                            jmeno = prikaz[1].ToString();
+                            jmeno = prikaz[1];
                             buffer.Add(radek);
                             break;
                         case "END":
