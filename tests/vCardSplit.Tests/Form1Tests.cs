@@ -51,7 +51,7 @@ namespace vCardSplit.Tests
 
         private static void Potvrd(Form okno)
         {
-            ((Button)okno.AcceptButton).PerformClick();
+            okno.AcceptButton.PerformClick();
         }
 
         // Klikne na Split VCF!, zavře zprávu, kterou program ukáže, a vrátí její text (pole MessageBoxForm v Mono).
